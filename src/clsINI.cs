@@ -11,13 +11,13 @@ namespace C3CamDesignerInstaller
         public static string inipath;
 
         [DllImport("kernel32")]
-        static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
+        static extern int WritePrivateProfileString(string section, string key, string val, string filePath);
 
         [DllImport("kernel32")]
         static extern int GetPrivateProfileString(string section, string key, string def, System.Text.StringBuilder retVal, int size, string filePath);
 
         [DllImport("kernel32")]
-        static extern long WriteProfileString(string section, string key, string val);
+        static extern int WriteProfileString(string section, string key, string val);
 
         [DllImport("kernel32")]
         static extern int GetProfileString(string section, string key, string def, System.Text.StringBuilder retVal, int size);

@@ -2,12 +2,12 @@
 #include <glib.h>
 #include <string.h>
 
-long WritePrivateProfileString(const char *section, const char *key, const char *val, const char *path)
+int WritePrivateProfileString(const char *section, const char *key, const char *val, const char *path)
 {
     GKeyFile *file = g_key_file_new();
     g_key_file_load_from_file(file, path, G_KEY_FILE_KEEP_COMMENTS, NULL);
     g_key_file_set_value(file, section, key, val);
-    long saved = g_key_file_save_to_file(file, path, NULL);
+    int saved = g_key_file_save_to_file(file, path, NULL);
     g_key_file_free(file);
     return saved;
 }
@@ -23,7 +23,7 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
     return strlen(buf);
 }
 
-long WriteProfileString(const char *section, const char *key, const char *val)
+int WriteProfileString(const char *section, const char *key, const char *val)
 {
     return WritePrivateProfileString(section, key, val, "win.ini");
 }
